@@ -40,6 +40,11 @@ namespace GeneXus.Programs
 			IsMain = false;
 		}
 
+		public static void Main( )
+		{
+			new longrunningtask().execute();
+		}
+
 		public void execute( )
 		{
 			initialize();
