@@ -67,7 +67,6 @@ namespace GeneXus.Core.genexus.common.ui
 }
 
 namespace GeneXus.Cryptography { }
-namespace GeneXus.Data { }
 namespace GeneXus.Data.NTier.ADO { }
 namespace GeneXus.Http.Client { }
 namespace GeneXus.Mail { }
