@@ -81,16 +81,15 @@ namespace GeneXus.Programs
 
 		void executePrivate( )
 		{
-			// The returned value is stored but never read; only the pause matters.
-			AV8i = GXUtil.Sleep( 1);
+			GXUtil.Sleep( 1);
 			AV9ProgressIndicator.gxTpr_Type = 1;
 			AV9ProgressIndicator.showwithtitle("Executing action");
 			AV9ProgressIndicator.gxTpr_Value = 10;
-			AV8i = GXUtil.Sleep( 5);
+			GXUtil.Sleep( 5);
 			AV9ProgressIndicator.gxTpr_Value = 30;
-			AV8i = GXUtil.Sleep( 5);
+			GXUtil.Sleep( 5);
 			AV9ProgressIndicator.gxTpr_Value = 70;
-			AV8i = GXUtil.Sleep( 10);
+			GXUtil.Sleep( 10);
 			AV9ProgressIndicator.gxTpr_Value = 100;
 			cleanup();
 		}
@@ -119,7 +118,6 @@ namespace GeneXus.Programs
 			context.Gx_err = 0;
 		}
 
-		private short AV8i ;
 		private GeneXus.Core.genexus.common.ui.SdtProgress AV9ProgressIndicator ;
 	}
 
