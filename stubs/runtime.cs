@@ -50,7 +50,7 @@ namespace GeneXus.Utils
 {
 	public static class GXUtil
 	{
-		public static short Sleep( int seconds) { Thread.Sleep( seconds * 1000); return 0; }
+		public static void Sleep( int seconds) { Thread.Sleep( seconds * 1000); }
 		public static void SaveToEventLog( string source, Exception e) { Console.Error.WriteLine( source + ": " + e); }
 	}
 }
